@@ -40,7 +40,7 @@ namespace SentinelRMSInit
             {
                 // result is still 0 when the native call itself threw (for example, when the DLL
                 // or entry point could not be loaded), so VLS_SYSTEM_EXCEPTION marks that case.
-                if (result != 0)
+                if (result != ConstantInit.ERR_KEY_INFO_SUCCESS)
                 {
                     throw new RMSLicenseInitializationException(result, Exp.ToString() + ":sntlInitStandaloneSystem");
                 }
@@ -78,7 +78,7 @@ namespace SentinelRMSInit
             {
                 // A non-zero result here means the native call returned before something else
                 // threw; zero means the call never completed.
-                if (result != 0)
+                if (result != ConstantInit.ERR_KEY_INFO_SUCCESS)
                 {
                     throw new RMSLicenseInitializationException(result, Exp.ToString() + ":sntlInitNetworkSystem");
                 }
